@@ -49,9 +49,9 @@ namespace GameUpdater
 
         public static float GetValue(string section, string key, float def)
         {
-            // Values are stored with '.' (see the float SetValue) and turned into ',' before
-            // parsing with the current culture.
-            return Convert.ToSingle(GetValue(section, key, def.ToString()).Replace(".", ","));
+            // Values are stored with '.' (see the float SetValue) and parsed with the invariant
+            // culture.
+            return Convert.ToSingle(GetValue(section, key, def.ToString().Replace(",", ".")), System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static bool GetValue(string section, string key, bool def, string file=null)
