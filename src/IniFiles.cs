@@ -67,8 +67,7 @@ namespace GameUpdater
 
         public static void SetValue(string section, string key, float value, string file=null)
         {
-            string strValue=value.ToString().Replace(",", ".");
-            SetValue(section, key, strValue, file);
+            SetValue(section, key, value.ToString().Replace(",", "."), file);
         }
 
         public static void SetValue(string section, string key, bool value, string file=null)
